@@ -1,0 +1,8 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace BoxVamSoft
+{
+    public class VamReport : ReportClass
+    {
+    }
+}
