@@ -12,7 +12,7 @@ namespace BoxVamSoft
         ConnectDb dbs = new ConnectDb();
         #endregion
 
-        VamReport mr = new VamReport();
+        VamReport report = new VamReport();
 
 
         public VamReportFrm()
@@ -55,17 +55,17 @@ namespace BoxVamSoft
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "گزارش لیست وام ها";
             this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(this.MemberReportFrm_Load);
+            this.Load += new EventHandler(this.VamReportFrm_Load);
             this.ResumeLayout(false);
         }
 
-        private void MemberReportFrm_Load(object sender, EventArgs e)
+        private void VamReportFrm_Load(object sender, EventArgs e)
         {
             dbs.connect();
             System.Data.DataTable dt = new System.Data.DataTable();
             dt = dbs.select("Select * From TblVam");
-            mr.SetDataSource(dt);
-            crystalReportViewer1.ReportSource = mr;
+            report.SetDataSource(dt);
+            crystalReportViewer1.ReportSource = report;
             dbs.disconnect();
         }
     }
