@@ -62,9 +62,7 @@ namespace BoxVamSoft
         private void VamReportFrm_Load(object sender, EventArgs e)
         {
             dbs.connect();
-            System.Data.DataTable dt = new System.Data.DataTable();
-            dt = dbs.select("Select * From TblVam");
-            report.SetDataSource(dt);
+            report.SetDataSource(dbs.select("Select * From TblVam"));
             crystalReportViewer1.ReportSource = report;
             dbs.disconnect();
         }
